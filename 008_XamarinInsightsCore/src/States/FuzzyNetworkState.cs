@@ -1,0 +1,10 @@
+namespace Xamarin.InsightsCore.States
+{
+	internal enum FuzzyNetworkState
+	{
+		Unlimited,
+		Limited,
+		Expensive,
+		None,
+	}
+}

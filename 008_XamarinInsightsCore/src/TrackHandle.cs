@@ -1,0 +1,3 @@
+namespace Xamarin.InsightsCore {
+    internal delegate void TrackHandleReadyEvent (object source, TrackHandleReadyEventArgs e);
+}
