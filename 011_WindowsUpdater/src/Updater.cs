@@ -86,8 +86,10 @@ namespace WindowsUpdater
 			} else
 				restart = true;
 
-			starterPipe = new NamedPipeClientStream (pipeName);
-			starterPipe.Connect ();
+			if (starterPipe == null) {
+				starterPipe = new NamedPipeClientStream (pipeName);
+				starterPipe.Connect ();
+			}
 			
 			XmlNodeList pending = doc.DocumentElement.SelectNodes ("Update[Status='PendingInstall']");
 			progressForm.Init (pending.Count, pending.Count*100 + (mdpid != -1 ? 20 : 0));
