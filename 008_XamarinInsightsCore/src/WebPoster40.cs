@@ -76,6 +76,8 @@ namespace Xamarin.InsightsCore
 			var responseResult = response.Result;
 
 			Device.PlatformServices.LogDebug ("response headers: " + responseResult.Headers);
+			// An unclosed response keeps its connection, and the connection limit then stalls later requests.
+			responseResult.Close ();
 		}
 
 		public IDictionary<string, string> TestPing(string host)
@@ -103,6 +105,7 @@ namespace Xamarin.InsightsCore
 				{
 					headerDictionary[headerKey] = webHeaders[headerKey];
 				}
+				taskResult.Close ();
 
 				return headerDictionary;
 			}

@@ -155,7 +155,7 @@ namespace Xamarin.InsightsCore
 			}
 			else
 			{
-				Initialize(new WebApi(apiKey, "https://xaapi.xamarin.com/api"));
+				Initialize(new WebApi(apiKey, Environment.GetEnvironmentVariable("INSIGHTS_API_HOST") ?? "https://xaapi.xamarin.com/api"));
 			}
 		}
 
@@ -772,7 +772,7 @@ namespace Xamarin.InsightsCore
 			throw new NotSupportedException();
 		}
 
-		public Stream GetCompressedStream(Stream stream, Xamarin.InsightsCore.States.CompressionMode compressionMode)
+		public Stream GetCompressedStream(Stream stream, global::Xamarin.InsightsCore.States.CompressionMode compressionMode)
 		{
 			throw new NotSupportedException();
 		}
@@ -820,13 +820,13 @@ namespace Xamarin.InsightsCore
 	class DebugNetworkAvailability : INetworkAvailability
 	{
 		public bool disableCommunication;
-		public Xamarin.InsightsCore.States.FuzzyNetworkState NetworkState
+		public global::Xamarin.InsightsCore.States.FuzzyNetworkState NetworkState
 		{
 			get
 			{
 				if(!disableCommunication)
-					return Xamarin.InsightsCore.States.FuzzyNetworkState.Unlimited;
-				return Xamarin.InsightsCore.States.FuzzyNetworkState.None;
+					return global::Xamarin.InsightsCore.States.FuzzyNetworkState.Unlimited;
+				return global::Xamarin.InsightsCore.States.FuzzyNetworkState.None;
 			}
 			set { }
 		}
