@@ -1,0 +1,86 @@
+// Stand-in for the IDE host's command system (the IDE is not here): command infos, the command service
+// with its activation event, and the host-side dispatch of a command.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace MonoDevelop.Components.Commands
+{
+	public enum CommandSource
+	{
+		Unknown,
+		MainMenu,
+		ContextMenu,
+		MainToolbar,
+		Keybinding,
+	}
+
+	public class CommandInfo
+	{
+		public string Text { get; set; }
+		public bool Visible { get; set; } = true;
+		public bool Enabled { get; set; } = true;
+		public bool Checked { get; set; }
+		public object DataItem { get; set; }
+		public CommandArrayInfo ArrayInfo { get; set; }
+	}
+
+	public class CommandArrayInfo : IEnumerable<CommandInfo>
+	{
+		readonly List<CommandInfo> items = new List<CommandInfo> ();
+
+		public CommandInfo Add (string text, object dataItem)
+		{
+			var info = new CommandInfo { Text = text, DataItem = dataItem };
+			items.Add (info);
+			return info;
+		}
+
+		public CommandInfo FindCommandInfo (object dataItem)
+		{
+			return items.FirstOrDefault (i => Equals (i.DataItem, dataItem));
+		}
+
+		public IEnumerator<CommandInfo> GetEnumerator ()
+		{
+			return items.GetEnumerator ();
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator ()
+		{
+			return GetEnumerator ();
+		}
+	}
+
+	public class CommandActivationEventArgs : EventArgs
+	{
+		public CommandActivationEventArgs (object commandId, CommandInfo commandInfo, object dataItem, CommandSource source, TimeSpan executionTime)
+		{
+			CommandId = commandId;
+			CommandInfo = commandInfo;
+			DataItem = dataItem;
+			Source = source;
+			ExecutionTime = executionTime;
+		}
+
+		public object CommandId { get; private set; }
+		public CommandInfo CommandInfo { get; private set; }
+		public object DataItem { get; private set; }
+		public CommandSource Source { get; private set; }
+		public TimeSpan ExecutionTime { get; private set; }
+	}
+
+	public class CommandManager
+	{
+		public event EventHandler<CommandActivationEventArgs> CommandActivated;
+
+		/// <summary>
+		/// Host side: runs a command chosen by the user, then raises CommandActivated with its id,
+		/// source, execution time and chosen data item.
+		/// </summary>
+		public void DispatchCommand (object commandId, CommandInfo info, object dataItem, CommandSource source, TimeSpan executionTime)
+		{
+			CommandActivated?.Invoke (this, new CommandActivationEventArgs (commandId, info ?? new CommandInfo (), dataItem, source, executionTime));
+		}
+	}
+}

@@ -1,0 +1,141 @@
+// Stand-in for the IDE host's core services (the IDE is not here): logging and crash reporters, the
+// reporting preferences, the user profile, file paths and system information. Plain: called members,
+// plus the host-side calls that an example needs to act as the IDE.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using MonoDevelop.Core.LogReporting;
+
+namespace MonoDevelop.Core
+{
+	public static class LoggingService
+	{
+		static readonly List<CrashReporter> crashReporters = new List<CrashReporter> ();
+		static bool? reportCrashes, reportUsage;
+
+		public static event EventHandler ReportCrashesChanged;
+		public static event EventHandler ReportUsageChanged;
+
+		public static bool? ReportCrashes {
+			get { return reportCrashes; }
+			set {
+				reportCrashes = value;
+				ReportCrashesChanged?.Invoke (null, EventArgs.Empty);
+			}
+		}
+
+		public static bool? ReportUsage {
+			get { return reportUsage; }
+			set {
+				reportUsage = value;
+				ReportUsageChanged?.Invoke (null, EventArgs.Empty);
+			}
+		}
+
+		public static void RegisterCrashReporter (CrashReporter reporter)
+		{
+			crashReporters.Add (reporter);
+		}
+
+		/// <summary>
+		/// Host side: the IDE hands a crash to every registered crash reporter.
+		/// </summary>
+		public static void ReportUnhandledException (Exception ex, bool willShutDown, IEnumerable<string> tags)
+		{
+			foreach (var reporter in crashReporters)
+				reporter.ReportCrash (ex, willShutDown, tags);
+		}
+
+		public static void LogError (string message)
+		{
+			Console.Error.WriteLine ("ERROR: " + message);
+		}
+
+		public static void LogError (string message, Exception ex)
+		{
+			LogError (message + ": " + ex);
+		}
+	}
+
+	public class UserProfile
+	{
+		public static UserProfile Current { get; } = new UserProfile ();
+
+		/// <summary>
+		/// Host side: the example or a test points it at a folder of its own.
+		/// </summary>
+		public FilePath ConfigDir { get; set; } = Path.Combine (Path.GetTempPath (), "ide-config");
+	}
+
+	public struct FilePath
+	{
+		readonly string path;
+
+		public FilePath (string path)
+		{
+			this.path = path;
+		}
+
+		public FilePath Combine (params string[] paths)
+		{
+			return new FilePath (Path.Combine (path, Path.Combine (paths)));
+		}
+
+		public override string ToString ()
+		{
+			return path;
+		}
+
+		public static implicit operator string (FilePath path)
+		{
+			return path.path;
+		}
+
+		public static implicit operator FilePath (string path)
+		{
+			return new FilePath (path);
+		}
+	}
+
+	public interface ISystemInformationProvider
+	{
+		string Title { get; }
+		string Description { get; }
+	}
+
+	public static class SystemInformation
+	{
+		static readonly List<ISystemInformationProvider> providers = new List<ISystemInformationProvider> ();
+
+		/// <summary>
+		/// Host side: the IDE registers the providers that add-ins declare.
+		/// </summary>
+		public static void RegisterProvider (ISystemInformationProvider provider)
+		{
+			providers.Add (provider);
+		}
+
+		public static IEnumerable<ISystemInformationProvider> GetDescription ()
+		{
+			return providers.ToArray ();
+		}
+	}
+}
+
+namespace MonoDevelop.Core.LogReporting
+{
+	public abstract class CrashReporter
+	{
+		public abstract void ReportCrash (Exception ex, bool willShutDown, IEnumerable<string> tags);
+	}
+}
+
+namespace MonoDevelop.Core.ProgressMonitoring
+{
+	/// <summary>
+	/// A progress monitor that reports nowhere, for host-side calls.
+	/// </summary>
+	public class NullProgressMonitor
+	{
+	}
+}
