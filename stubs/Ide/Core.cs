@@ -57,6 +57,37 @@ namespace MonoDevelop.Core
 		}
 	}
 
+	public static class PropertyService
+	{
+		static readonly Dictionary<string, object> properties = new Dictionary<string, object> ();
+
+		public static T Get<T> (string name, T defaultValue)
+		{
+			object value;
+			return properties.TryGetValue (name, out value) ? (T)value : defaultValue;
+		}
+
+		public static void Set (string name, object value)
+		{
+			properties [name] = value;
+		}
+	}
+
+	public static class GettextCatalog
+	{
+		public static string GetString (string text)
+		{
+			return text;
+		}
+	}
+
+	public static class Platform
+	{
+		public static bool IsMac {
+			get { return false; }
+		}
+	}
+
 	public class UserProfile
 	{
 		public static UserProfile Current { get; } = new UserProfile ();

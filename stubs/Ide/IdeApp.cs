@@ -15,6 +15,8 @@ namespace MonoDevelop.Ide
 
 		public static RootWorkspace Workspace { get; } = new RootWorkspace ();
 
+		public static Gui.Workbench Workbench { get; } = new Gui.Workbench ();
+
 		public static event EventHandler FocusIn;
 		public static event EventHandler FocusOut;
 
