@@ -8,6 +8,7 @@ using MonoDevelop.Projects;
 using MonoDevelop.Ide;
 using MonoDevelop.Core;
 using MonoDevelop.MonoDroid.Gui;
+using Xamarin.AndroidTools;
 
 namespace MonoDevelop.MonoDroid
 {

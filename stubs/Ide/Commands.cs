@@ -83,4 +83,56 @@ namespace MonoDevelop.Components.Commands
 			CommandActivated?.Invoke (this, new CommandActivationEventArgs (commandId, info ?? new CommandInfo (), dataItem, source, executionTime));
 		}
 	}
+
+	/// <summary>
+	/// A command's handler: the IDE asks it to update the command's info before showing it, and runs it
+	/// when it is chosen.
+	/// </summary>
+	public class CommandHandler
+	{
+		protected virtual void Update (CommandInfo info)
+		{
+		}
+
+		protected virtual void Update (CommandArrayInfo info)
+		{
+		}
+
+		protected virtual void Run ()
+		{
+		}
+
+		protected virtual void Run (object dataItem)
+		{
+			Run ();
+		}
+
+		/// <summary>
+		/// Host side: the IDE's command system updates the command before it shows it.
+		/// </summary>
+		public CommandInfo UpdateCommand ()
+		{
+			var info = new CommandInfo ();
+			Update (info);
+			return info;
+		}
+
+		/// <summary>
+		/// Host side: the IDE's command system fills a list command's entries.
+		/// </summary>
+		public CommandArrayInfo UpdateArrayCommand ()
+		{
+			var info = new CommandArrayInfo ();
+			Update (info);
+			return info;
+		}
+
+		/// <summary>
+		/// Host side: the IDE's command system runs the command with the chosen entry's data item.
+		/// </summary>
+		public void RunCommand (object dataItem = null)
+		{
+			Run (dataItem);
+		}
+	}
 }

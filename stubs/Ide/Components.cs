@@ -91,6 +91,20 @@ namespace MonoDevelop.Ide
 	}
 }
 
+namespace Xwt
+{
+	public static class Application
+	{
+		/// <summary>
+		/// Runs the action on the UI thread's main loop.
+		/// </summary>
+		public static void Invoke (Action action)
+		{
+			Gtk.Application.Invoke (delegate { action (); });
+		}
+	}
+}
+
 namespace Xwt.Drawing
 {
 	public class Image : IDisposable

@@ -79,6 +79,11 @@ namespace MonoDevelop.Core
 		{
 			return text;
 		}
+
+		public static string GetString (string format, params object[] args)
+		{
+			return string.Format (format, args);
+		}
 	}
 
 	public static class Platform
@@ -112,6 +117,25 @@ namespace MonoDevelop.Core
 			return new FilePath (Path.Combine (path, Path.Combine (paths)));
 		}
 
+		public string FileName {
+			get { return Path.GetFileName (path); }
+		}
+
+		public bool IsNullOrEmpty {
+			get { return string.IsNullOrEmpty (path); }
+		}
+
+		public bool HasExtension (string extension)
+		{
+			return string.Equals (Path.GetExtension (path), extension, StringComparison.OrdinalIgnoreCase);
+		}
+
+		public bool IsChildPathOf (FilePath basePath)
+		{
+			var parent = Path.GetFullPath (basePath.path).TrimEnd (Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			return Path.GetFullPath (path).StartsWith (parent, StringComparison.Ordinal);
+		}
+
 		public override string ToString ()
 		{
 			return path;
@@ -126,6 +150,29 @@ namespace MonoDevelop.Core
 		{
 			return new FilePath (path);
 		}
+	}
+
+	public static class BrandingService
+	{
+		public static string ApplicationName {
+			get { return "the IDE"; }
+		}
+	}
+
+	public interface IProgressMonitor
+	{
+	}
+
+	public delegate void OperationHandler (IAsyncOperation op);
+
+	public interface IAsyncOperation
+	{
+		event OperationHandler Completed;
+		void Cancel ();
+		void WaitForCompleted ();
+		bool IsCompleted { get; }
+		bool Success { get; }
+		bool SuccessWithWarnings { get; }
 	}
 
 	public interface ISystemInformationProvider
@@ -166,7 +213,7 @@ namespace MonoDevelop.Core.ProgressMonitoring
 	/// <summary>
 	/// A progress monitor that reports nowhere, for host-side calls.
 	/// </summary>
-	public class NullProgressMonitor
+	public class NullProgressMonitor : IProgressMonitor
 	{
 	}
 }

@@ -17,6 +17,8 @@ namespace MonoDevelop.Ide
 
 		public static Gui.Workbench Workbench { get; } = new Gui.Workbench ();
 
+		public static ProjectOperations ProjectOperations { get; } = new ProjectOperations ();
+
 		public static event EventHandler FocusIn;
 		public static event EventHandler FocusOut;
 
@@ -48,9 +50,45 @@ namespace MonoDevelop.Ide
 		}
 	}
 
+	public class ProjectOperations
+	{
+		/// <summary>
+		/// Set on the host side: what is selected in the IDE.
+		/// </summary>
+		public Solution CurrentSelectedSolution { get; set; }
+
+		public Project CurrentSelectedProject { get; set; }
+	}
+
+	public static class MessageService
+	{
+		/// <summary>
+		/// Runs the dialog until the user answers it, closes it, and gives the answer.
+		/// </summary>
+		public static int ShowCustomDialog (Gtk.Dialog dialog, Gtk.Window parent = null)
+		{
+			dialog.TransientFor = parent ?? IdeApp.Workbench.RootWindow;
+			try {
+				return dialog.Run ();
+			} finally {
+				dialog.Hide ();
+			}
+		}
+
+		public static void ShowError (string message)
+		{
+			Console.Error.WriteLine ("Error: " + message);
+		}
+	}
+
 	public class RootWorkspace
 	{
 		readonly List<Project> projects = new List<Project> ();
+
+		/// <summary>
+		/// Set on the host side: the configuration chosen in the IDE's toolbar.
+		/// </summary>
+		public ConfigurationSelector ActiveConfiguration { get; set; }
 
 		/// <summary>
 		/// Host side: opens a project in the workspace.
