@@ -1,6 +1,6 @@
 // Stand-in for the IDE host's project model (the IDE is not here). Plain: the members the add-ins call,
-// plus the host-side calls that an example needs to act as the IDE (registering project types, running
-// a build through the project service extensions). The IDE's own build of a project is the host's: here
+// plus the host-side calls that an example needs to act as the IDE (registering project types, setting
+// the author information, running a build through the project service extensions). The IDE's own build of a project is the host's: here
 // it records that it ran, in the project's BuildLog, and succeeds.
 using System;
 using System.Collections.Generic;
@@ -14,6 +14,40 @@ namespace MonoDevelop.Projects
 	public class SolutionItem
 	{
 		public string Name { get; set; }
+	}
+
+	public class ProjectService
+	{
+		readonly HashSet<string> projectTypes = new HashSet<string> { "DotNet" };
+
+		/// <summary>
+		/// Host side: a project type that an installed add-in lets the IDE create.
+		/// </summary>
+		public void RegisterProjectType (string type)
+		{
+			projectTypes.Add (type);
+		}
+
+		public bool CanCreateProject (string type)
+		{
+			return projectTypes.Contains (type);
+		}
+	}
+
+	public static class Services
+	{
+		public static ProjectService ProjectService { get; } = new ProjectService ();
+	}
+
+	public class AuthorInformation
+	{
+		/// <summary>
+		/// Host side: the author information from the IDE's preferences.
+		/// </summary>
+		public static AuthorInformation Default { get; set; } = new AuthorInformation ();
+
+		public string Name { get; set; }
+		public string Company { get; set; }
 	}
 
 	public class Solution : SolutionItem
