@@ -37,6 +37,21 @@ namespace Tests
 					yield return descendant;
 		}
 
+		/// <summary>
+		/// Once a dialog of that name is up, picks the row of its list and presses its OK button, as a user would.
+		/// </summary>
+		public static void AnswerDialog (string dialogName, int row)
+		{
+			GLib.Timeout.Add (100, () => {
+				var dialog = Gtk.Window.ListToplevels ().OfType<Gtk.Dialog> ().FirstOrDefault (d => d.Name == dialogName && d.Visible);
+				if (dialog == null)
+					return true;
+				Descendants (dialog).OfType<Gtk.TreeView> ().Single ().SetCursor (new Gtk.TreePath (new [] { row }), null, false);
+				Find<Gtk.Button> (dialog, "okButton").Click ();
+				return false;
+			});
+		}
+
 		public static T Find<T> (Gtk.Widget widget, string name) where T : Gtk.Widget
 		{
 			return Descendants (widget).OfType<T> ().Single (w => w.Name == name);
