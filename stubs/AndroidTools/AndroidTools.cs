@@ -104,3 +104,28 @@ namespace Mono.AndroidTools
 		}
 	}
 }
+
+namespace Xamarin.AndroidTools
+{
+	/// <summary>
+	/// An app's manifest, read from its file: the application's label and icon.
+	/// </summary>
+	public class AndroidAppManifest
+	{
+		const string AndroidNamespace = "http://schemas.android.com/apk/res/android";
+
+		public string ApplicationLabel { get; private set; }
+		public string ApplicationIcon { get; private set; }
+
+		public static AndroidAppManifest Load (string fileName)
+		{
+			var doc = new System.Xml.XmlDocument ();
+			doc.Load (fileName);
+			var application = (System.Xml.XmlElement)doc.DocumentElement.SelectSingleNode ("application");
+			return new AndroidAppManifest {
+				ApplicationLabel = application.GetAttribute ("label", AndroidNamespace),
+				ApplicationIcon = application.GetAttribute ("icon", AndroidNamespace),
+			};
+		}
+	}
+}

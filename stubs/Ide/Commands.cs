@@ -70,8 +70,62 @@ namespace MonoDevelop.Components.Commands
 		public TimeSpan ExecutionTime { get; private set; }
 	}
 
+	[AttributeUsage (AttributeTargets.Method)]
+	public class CommandHandlerAttribute : Attribute
+	{
+		public CommandHandlerAttribute (object commandId)
+		{
+			CommandId = commandId;
+		}
+
+		public object CommandId { get; private set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Method)]
+	public class CommandUpdateHandlerAttribute : Attribute
+	{
+		public CommandUpdateHandlerAttribute (object commandId)
+		{
+			CommandId = commandId;
+		}
+
+		public object CommandId { get; private set; }
+	}
+
 	public class CommandManager
 	{
+		static System.Reflection.MethodInfo FindHandler<T> (object target, object commandId, Func<T, object> idOf) where T : Attribute
+		{
+			const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+			return target.GetType ().GetMethods (flags).FirstOrDefault (m => m.GetCustomAttributes (typeof (T), true).Cast<T> ().Any (a => Equals (idOf (a), commandId)));
+		}
+
+		/// <summary>
+		/// Host side: updates a command on the focused widget through its [CommandUpdateHandler] method;
+		/// a command it has no update handler for stays enabled.
+		/// </summary>
+		public CommandInfo UpdateCommand (object target, object commandId)
+		{
+			var info = new CommandInfo ();
+			var method = FindHandler<CommandUpdateHandlerAttribute> (target, commandId, a => a.CommandId);
+			if (method != null)
+				method.Invoke (target, new object [] { info });
+			return info;
+		}
+
+		/// <summary>
+		/// Host side: runs a command on the focused widget through its [CommandHandler] method, when it
+		/// has one and the command is enabled.
+		/// </summary>
+		public bool RunCommand (object target, object commandId)
+		{
+			var method = FindHandler<CommandHandlerAttribute> (target, commandId, a => a.CommandId);
+			if (method == null || !UpdateCommand (target, commandId).Enabled)
+				return false;
+			method.Invoke (target, null);
+			return true;
+		}
+
 		public event EventHandler<CommandActivationEventArgs> CommandActivated;
 
 		/// <summary>

@@ -1,6 +1,8 @@
 // Stand-in for the IDE host's Gtk# components and image service (the IDE is not here), and for the
 // few Xwt drawing types the add-ins use. Plain: images are Gdk pixbufs; icons are blank placeholders.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using MonoDevelop.Ide.Tasks;
@@ -93,6 +95,71 @@ namespace MonoDevelop.Ide
 
 namespace Xwt
 {
+	/// <summary>
+	/// A widget whose native Gtk# widget is made by the subclass.
+	/// </summary>
+	public class Widget : IDisposable
+	{
+		public Widget (Gtk.Widget nativeWidget)
+		{
+			NativeWidget = nativeWidget;
+		}
+
+		internal Gtk.Widget NativeWidget { get; private set; }
+
+		public virtual void Dispose ()
+		{
+			NativeWidget.Destroy ();
+		}
+	}
+
+	/// <summary>
+	/// The Gtk# engine, the only one here.
+	/// </summary>
+	public class Toolkit
+	{
+		public static Toolkit CurrentEngine { get; } = new Toolkit ();
+
+		public Gtk.Widget GetNativeWidget (Widget widget)
+		{
+			return widget.NativeWidget;
+		}
+
+		public object GetNativeImage (Drawing.Image image)
+		{
+			return image.Pixbuf;
+		}
+	}
+
+	public class TransferDataType
+	{
+		TransferDataType (string id)
+		{
+			Id = id;
+		}
+
+		public string Id { get; private set; }
+
+		public static TransferDataType FromType (Type type)
+		{
+			return new TransferDataType ("application/x-xwt-" + type.FullName);
+		}
+	}
+
+	public class TransferDataSource
+	{
+		readonly List<object> values = new List<object> ();
+
+		public IList<object> Values {
+			get { return values; }
+		}
+
+		public void AddValue<T> (T value)
+		{
+			values.Add (value);
+		}
+	}
+
 	public static class Application
 	{
 		/// <summary>
@@ -102,6 +169,29 @@ namespace Xwt
 		{
 			Gtk.Application.Invoke (delegate { action (); });
 		}
+	}
+}
+
+namespace Xwt.GtkBackend
+{
+	public static class Util
+	{
+		public static Gtk.TargetEntry[] BuildTargetTable (TransferDataType[] types)
+		{
+			return types.Select ((t, i) => new Gtk.TargetEntry (t.Id, Gtk.TargetFlags.App, (uint)i)).ToArray ();
+		}
+
+		/// <summary>
+		/// Writes the values of the drag into the selection asked for, as text, and keeps them as the
+		/// last drag data, which is what a drop in this process reads.
+		/// </summary>
+		public static void SetDragData (TransferDataSource data, Gtk.DragDataGetArgs args)
+		{
+			LastDragData = data;
+			args.SelectionData.Text = string.Join ("\n", data.Values);
+		}
+
+		public static TransferDataSource LastDragData { get; private set; }
 	}
 }
 

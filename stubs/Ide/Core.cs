@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using MonoDevelop.Core.LogReporting;
 
 namespace MonoDevelop.Core
@@ -121,6 +122,34 @@ namespace MonoDevelop.Core
 			get { return Path.GetFileName (path); }
 		}
 
+		public FilePath ParentDirectory {
+			get { return new FilePath (Path.GetDirectoryName (path)); }
+		}
+
+		public FilePath FullPath {
+			get { return new FilePath (string.IsNullOrEmpty (path) ? path : Path.GetFullPath (path)); }
+		}
+
+		public static bool operator == (FilePath a, FilePath b)
+		{
+			return string.Equals (a.path, b.path, StringComparison.Ordinal);
+		}
+
+		public static bool operator != (FilePath a, FilePath b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals (object obj)
+		{
+			return obj is FilePath && this == (FilePath)obj;
+		}
+
+		public override int GetHashCode ()
+		{
+			return path == null ? 0 : path.GetHashCode ();
+		}
+
 		public bool IsNullOrEmpty {
 			get { return string.IsNullOrEmpty (path); }
 		}
@@ -149,6 +178,61 @@ namespace MonoDevelop.Core
 		public static implicit operator FilePath (string path)
 		{
 			return new FilePath (path);
+		}
+	}
+
+	public class FileEventInfo
+	{
+		public FileEventInfo (FilePath fileName)
+		{
+			FileName = fileName;
+		}
+
+		public FilePath FileName { get; private set; }
+	}
+
+	public class FileEventArgs : EventArgs, IEnumerable<FileEventInfo>
+	{
+		readonly List<FileEventInfo> files;
+
+		public FileEventArgs (IEnumerable<FilePath> files)
+		{
+			this.files = files.Select (f => new FileEventInfo (f)).ToList ();
+		}
+
+		public IEnumerator<FileEventInfo> GetEnumerator ()
+		{
+			return files.GetEnumerator ();
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator ()
+		{
+			return GetEnumerator ();
+		}
+	}
+
+	/// <summary>
+	/// The IDE's notices of files created, changed or removed.
+	/// </summary>
+	public static class FileService
+	{
+		public static event EventHandler<FileEventArgs> FileCreated;
+		public static event EventHandler<FileEventArgs> FileChanged;
+		public static event EventHandler<FileEventArgs> FileRemoved;
+
+		public static void NotifyFilesCreated (IEnumerable<FilePath> files)
+		{
+			FileCreated?.Invoke (null, new FileEventArgs (files));
+		}
+
+		public static void NotifyFilesChanged (IEnumerable<FilePath> files)
+		{
+			FileChanged?.Invoke (null, new FileEventArgs (files));
+		}
+
+		public static void NotifyFilesRemoved (IEnumerable<FilePath> files)
+		{
+			FileRemoved?.Invoke (null, new FileEventArgs (files));
 		}
 	}
 

@@ -19,6 +19,7 @@ namespace MonoDevelop.Ide
 
 		public static ProjectOperations ProjectOperations { get; } = new ProjectOperations ();
 
+		public static event EventHandler Exited;
 		public static event EventHandler FocusIn;
 		public static event EventHandler FocusOut;
 
@@ -47,6 +48,7 @@ namespace MonoDevelop.Ide
 				customizer.OnCoreShutdown ();
 			customizers.Clear ();
 			IsInitialized = false;
+			Exited?.Invoke (null, EventArgs.Empty);
 		}
 	}
 
@@ -58,6 +60,18 @@ namespace MonoDevelop.Ide
 		public Solution CurrentSelectedSolution { get; set; }
 
 		public Project CurrentSelectedProject { get; set; }
+
+		public void Save (Project project)
+		{
+			project.Save ();
+		}
+	}
+
+	public static class DesktopService
+	{
+		public static Xwt.Toolkit NativeToolkit {
+			get { return Xwt.Toolkit.CurrentEngine; }
+		}
 	}
 
 	public static class MessageService
@@ -101,6 +115,14 @@ namespace MonoDevelop.Ide
 		public IEnumerable<Project> GetAllProjects ()
 		{
 			return projects.ToArray ();
+		}
+
+		public Project GetProjectContainingFile (MonoDevelop.Core.FilePath fileName)
+		{
+			foreach (var project in projects)
+				if (project.BaseDirectory.IsNullOrEmpty == false && fileName.IsChildPathOf (project.BaseDirectory))
+					return project;
+			return null;
 		}
 	}
 }

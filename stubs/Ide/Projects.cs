@@ -133,9 +133,110 @@ namespace MonoDevelop.Projects
 		string Name { get; }
 	}
 
+	public class ProjectFile
+	{
+		public ProjectFile (FilePath filePath, string buildAction)
+		{
+			FilePath = filePath;
+			BuildAction = buildAction;
+		}
+
+		public FilePath FilePath { get; private set; }
+		public string BuildAction { get; set; }
+	}
+
+	public class ProjectFileCollection : List<ProjectFile>
+	{
+		public ProjectFile GetFile (string fileName)
+		{
+			return this.FirstOrDefault (f => f.FilePath == (FilePath)fileName);
+		}
+
+		public void Remove (string fileName)
+		{
+			RemoveAll (f => f.FilePath == (FilePath)fileName);
+		}
+	}
+
+	/// <summary>
+	/// The user's own settings of a project.
+	/// </summary>
+	public class PropertyBag
+	{
+		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+
+		public T GetValue<T> (string name, T defaultValue)
+		{
+			object value;
+			return values.TryGetValue (name, out value) ? (T)value : defaultValue;
+		}
+
+		public void SetValue<T> (string name, T value)
+		{
+			values [name] = value;
+		}
+	}
+
+	public class TargetFrameworkMoniker
+	{
+		public TargetFrameworkMoniker (string identifier, string version)
+		{
+			Identifier = identifier;
+			Version = version;
+		}
+
+		public string Identifier { get; private set; }
+		public string Version { get; private set; }
+	}
+
+	public class TargetFramework
+	{
+		public TargetFramework (TargetFrameworkMoniker id)
+		{
+			Id = id;
+		}
+
+		public TargetFrameworkMoniker Id { get; private set; }
+	}
+
+	public class SolutionItemEventArgs : EventArgs
+	{
+		public SolutionItemEventArgs (SolutionItem item)
+		{
+			SolutionItem = item;
+		}
+
+		public SolutionItem SolutionItem { get; private set; }
+	}
+
 	public class Project : SolutionItem, IBuildTarget
 	{
 		readonly HashSet<string> needsBuilding = new HashSet<string> ();
+
+		public ProjectFileCollection Files { get; } = new ProjectFileCollection ();
+
+		public PropertyBag UserProperties { get; } = new PropertyBag ();
+
+		public System.Collections.Hashtable ExtendedProperties { get; } = new System.Collections.Hashtable ();
+
+		public event EventHandler<SolutionItemEventArgs> Saved;
+
+		public void AddFiles (IEnumerable<FilePath> files, string buildAction)
+		{
+			foreach (var file in files)
+				Files.Add (new ProjectFile (file, buildAction));
+		}
+
+		/// <summary>
+		/// Host side: the IDE writes the project. Here it counts the saves and tells the listeners.
+		/// </summary>
+		public void Save ()
+		{
+			SaveCount++;
+			Saved?.Invoke (this, new SolutionItemEventArgs (this));
+		}
+
+		public int SaveCount { get; private set; }
 
 		public FilePath BaseDirectory { get; set; }
 
@@ -214,6 +315,11 @@ namespace MonoDevelop.Projects
 		}
 
 		public string LanguageName { get; private set; }
+
+		/// <summary>
+		/// Set on the host side: the framework the project targets.
+		/// </summary>
+		public TargetFramework TargetFramework { get; set; } = new TargetFramework (new TargetFrameworkMoniker ("MonoAndroid", "v5.0"));
 
 		public override IEnumerable<string> GetProjectTypes ()
 		{

@@ -86,17 +86,6 @@ namespace MonoDevelop.Ide.Projects
 	}
 }
 
-namespace MonoDevelop.Ide.Gui
-{
-	public class Workbench
-	{
-		/// <summary>
-		/// Host side: the IDE's main window, set by the example that acts as the IDE.
-		/// </summary>
-		public Gtk.Window RootWindow { get; set; }
-	}
-}
-
 namespace MonoDevelop.Ide.Tasks
 {
 	public enum TaskSeverity
