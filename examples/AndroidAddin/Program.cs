@@ -1,8 +1,9 @@
 // Does the IDE's part for the Android add-in of folder 010, and no more: creates an Android project and
 // a binding project through the add-in's project bindings, shows build actions, builds through the
 // build extension outside and inside the IDE, prints the system information, and runs the device and
-// purchase commands as the IDE's command system does (the device chooser answered as a user would).
-// Usage: AndroidAddin.exe <folder for the projects>. Settings: see stubs/AndroidTools.
+// purchase commands as the IDE's command system does (the device chooser answered as a user would), and
+// opens a layout in the layout designer.
+// Usage: AndroidAddin.exe <folder for the projects> [seconds to show the designer]. Settings: see stubs/AndroidTools.
 using System;
 using System.IO;
 using System.Linq;
@@ -48,6 +49,7 @@ static class Program
 			Console.WriteLine ("System information: " + info.Title + ": " + info.Description.Replace (Environment.NewLine, " ").Trim ());
 
 		RunCommands (project);
+		OpenLayout (project, binding, args.Length > 1 ? int.Parse (args [1]) : 0);
 		IdeApp.Shutdown ();
 	}
 
@@ -94,6 +96,63 @@ static class Program
 		Run ("Purchase", "PurchaseHandler", -1);
 		var entitlements = Xamarin.Components.Ide.Activation.ActivationService.MonoDroidEntitlements;
 		Console.WriteLine ("Purchase requests: " + string.Join (", ", Xamarin.Components.Ide.Activation.ActivationService.PurchaseRequests) + "; still a trial: " + entitlements.IsTrial);
+	}
+
+	const string Layout = @"<LinearLayout xmlns:android=""http://schemas.android.com/apk/res/android"" android:orientation=""vertical""><Button android:id=""@+id/hello"" android:text=""Hello"" /><EditText android:id=""@+id/name"" /></LinearLayout>";
+	const string Manifest = @"<manifest xmlns:android=""http://schemas.android.com/apk/res/android"" package=""com.example.app""><application android:label=""Example App"" android:icon=""@drawable/icon"" /></manifest>";
+
+	/// <summary>
+	/// Opens Resources/layout/main.axml in the layout designer, as the IDE opens a file, runs a few of the
+	/// designer's commands, edits and saves; keeps the window up for the given seconds, to be looked at.
+	/// </summary>
+	static void OpenLayout (MonoDroidProject project, Project otherProject, int seconds)
+	{
+		var layout = project.BaseDirectory.Combine ("Resources", "layout", "main.axml");
+		Directory.CreateDirectory (layout.ParentDirectory);
+		File.WriteAllText (layout, Layout);
+		Directory.CreateDirectory (project.AndroidManifest.ParentDirectory);
+		File.WriteAllText (project.AndroidManifest, Manifest);
+		IdeApp.Workspace.Add (project);
+
+		var display = new MonoDevelop.MonoDroid.Gui.AndroidDesignerDisplayBinding ();
+		Console.WriteLine ("Layout designer handles Resources/layout/main.axml: " + display.CanHandle (layout, null, project));
+		Console.WriteLine ("Layout designer handles Resources/values/strings.xml: " + display.CanHandle (project.BaseDirectory.Combine ("Resources", "values", "strings.xml"), null, project));
+		Console.WriteLine ("Layout designer handles it for another project: " + display.CanHandle (layout, null, otherProject));
+
+		var document = IdeApp.Workbench.OpenDocument (layout, project, display);
+		var view = document.GetContent<MonoDevelop.MonoDroid.Gui.AndroidDesignerView> ();
+		var window = new Gtk.Window ("Layout designer") { DefaultWidth = 640, DefaultHeight = 420 };
+		window.Add (document.Window.Widget);
+		window.ShowAll ();
+		RunPendingEvents ();
+		Console.WriteLine ("Opened " + view.ContentName + " in a designer session for API level " + view.Session.AndroidTarget.ApiLevel + "; layout " + IdeApp.Workbench.CurrentLayout);
+
+		var surface = Descendants (view.Control).OfType<Gtk.TreeView> ().Single (t => t.Name == "designerSurface");
+		surface.SetCursor (new Gtk.TreePath (new [] { 1 }), null, false);
+		Console.WriteLine ("Selected " + ((Xamarin.Designer.DesignerItem)view.GetActiveComponent ()).Name + ": copy " + view.EnableCopy + ", delete " + view.EnableDelete + ", undo " + view.EnableUndo);
+		view.Copy ();
+		view.Delete ();
+		Console.WriteLine ("Copied and deleted it: dirty " + view.IsDirty + ", undo " + view.EnableUndo);
+		view.Undo ();
+		Console.WriteLine ("Undone: redo " + view.EnableRedo);
+		view.Paste ();
+		view.ZoomIn ();
+		Console.WriteLine ("Pasted it into the layout's root and zoomed in: zoom reset " + view.EnableZoomReset);
+		Console.WriteLine ("Toolbox: " + string.Join (", ", view.GetDynamicItems (view).Select (i => i.Name + " (" + i.Category + ")")));
+		view.Save ();
+		Console.WriteLine ("Saved: dirty " + view.IsDirty + "; the file now holds " + System.Text.RegularExpressions.Regex.Matches (File.ReadAllText (layout), "<Button").Count + " buttons");
+
+		var variant = project.BaseDirectory.Combine ("Resources", "layout-land", "main.axml");
+		Directory.CreateDirectory (variant.ParentDirectory);
+		File.WriteAllText (variant, Layout);
+		Console.WriteLine ("Opening layout-land/main.axml reuses the view: " + (IdeApp.Workbench.OpenDocument (variant, project, display) == document));
+
+		if (seconds > 0) {
+			GLib.Timeout.Add ((uint)seconds * 1000, () => { Gtk.Application.Quit (); return false; });
+			Gtk.Application.Run ();
+		}
+		IdeApp.Workbench.CloseDocument (document);
+		Console.WriteLine ("Closed it: layout " + IdeApp.Workbench.CurrentLayout);
 	}
 
 	/// <summary>

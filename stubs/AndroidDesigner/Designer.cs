@@ -380,19 +380,25 @@ namespace Xamarin.AndroidDesigner
 	}
 
 	/// <summary>
-	/// The designer: shows the layout's text in place of a rendering, and edits the layout through its
-	/// selection, undo and redo, clipboard and zoom.
+	/// The designer: lists the layout's elements in place of a rendering, where the user selects one, and
+	/// edits the layout through its selection, undo and redo, clipboard and zoom.
 	/// </summary>
 	public class DesignerWidget : Xwt.Widget
 	{
 		static string clipboard;
 		AndroidDesignerSession session;
-		readonly Gtk.Label rendering;
+		readonly Gtk.ListStore elements = new Gtk.ListStore (typeof (string));
+		readonly Gtk.TreeView rendering;
 
 		public DesignerWidget () : base (new Gtk.ScrolledWindow ())
 		{
-			rendering = new Gtk.Label { Xalign = 0, Yalign = 0 };
-			((Gtk.ScrolledWindow)Xwt.Toolkit.CurrentEngine.GetNativeWidget (this)).AddWithViewport (rendering);
+			rendering = new Gtk.TreeView (elements) { Name = "designerSurface", HeadersVisible = false };
+			rendering.AppendColumn ("Element", new Gtk.CellRendererText (), "text", 0);
+			rendering.Selection.Changed += delegate {
+				Gtk.TreeIter iter;
+				SelectedItem = rendering.Selection.GetSelected (out iter) ? DesignerSurface.Items [elements.GetPath (iter).Indices [0]] : null;
+			};
+			((Gtk.ScrolledWindow)Xwt.Toolkit.CurrentEngine.GetNativeWidget (this)).Add (rendering);
 		}
 
 		public event EventHandler PropertyPadActivated;
@@ -411,19 +417,21 @@ namespace Xamarin.AndroidDesigner
 			get { return new DesignerSurface (session); }
 		}
 
-		public DesignerItem SelectedItem { get; set; }
+		public DesignerItem SelectedItem { get; private set; }
 
 		public double Zoom { get; private set; } = 1;
 
 		public string LayoutSelection { get; private set; }
 
-		public string RenderedText {
-			get { return rendering.Text; }
-		}
-
 		void Refresh ()
 		{
-			rendering.Text = session.Text ?? "";
+			elements.Clear ();
+			try {
+				foreach (var element in AndroidDesignerSession.Elements (session.Parse ()))
+					elements.AppendValues (new string (' ', 2 * (element.SelectNodes ("ancestor::*").Count)) + element.Name);
+			} catch (XmlException) {
+				// Text that is not XML yet, while it is being edited, shows no elements.
+			}
 		}
 
 		public void SetLayoutSelection (string fileName)

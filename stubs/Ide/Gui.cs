@@ -296,6 +296,17 @@ namespace MonoDevelop.Ide.Gui
 			ActiveDocument = reused;
 			return reused;
 		}
+
+		/// <summary>
+		/// Host side: closes a document, as the user closing its tab.
+		/// </summary>
+		public void CloseDocument (Document document)
+		{
+			documents.Remove (document);
+			if (ActiveDocument == document)
+				ActiveDocument = documents.LastOrDefault ();
+			document.ViewContent.Dispose ();
+		}
 	}
 }
 
