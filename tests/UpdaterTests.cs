@@ -67,10 +67,10 @@ namespace Tests
 					for (int n = 0; n < 600 && !until (); n++)
 						Thread.Sleep (100);
 					form.Invoke ((Action)(() => { whileOpen (form); form.Close (); }));
-					Assert.True (ui.Join (60000));
-					return null;
 				}
 				Assert.True (ui.Join (60000));
+				if (whileOpen != null)
+					return null;
 				var reader = new StreamReader (server);
 				return new [] { reader.ReadLine (), reader.ReadLine () };
 			}

@@ -84,12 +84,10 @@ namespace Xamarin.AndroidDesigner
 		};
 
 		public static string SdkPath { get; private set; }
-		public static bool IsInitialized { get; private set; }
 
 		public static void Initialize (string sdkPath, string jdkPath, FilePath configDirectory)
 		{
 			SdkPath = sdkPath;
-			IsInitialized = true;
 		}
 
 		public static bool SdkIsValid {
@@ -98,7 +96,6 @@ namespace Xamarin.AndroidDesigner
 
 		public static void Shutdown ()
 		{
-			IsInitialized = false;
 		}
 
 		public static DesignerProject LoadProject (IIdeProject ideProject, FilePath resourcesDirectory)
@@ -205,7 +202,6 @@ namespace Xamarin.AndroidDesigner
 		public FilePath ResourcesDir { get; private set; }
 		public string ApplicationLabel { get; private set; }
 		public string ApplicationIcon { get; private set; }
-		public bool IsDisposed { get; private set; }
 
 		public IList<Tuple<string, PathChange>> FileChanges {
 			get { return fileChanges.AsReadOnly (); }
@@ -250,7 +246,6 @@ namespace Xamarin.AndroidDesigner
 
 		public void Dispose ()
 		{
-			IsDisposed = true;
 		}
 	}
 
@@ -272,7 +267,6 @@ namespace Xamarin.AndroidDesigner
 
 		public AndroidTarget AndroidTarget { get; set; }
 		public string FileName { get; private set; }
-		public bool IsDisposed { get; private set; }
 
 		public event EventHandler ModifiedChanged;
 		internal event EventHandler TextChanged;
@@ -356,7 +350,6 @@ namespace Xamarin.AndroidDesigner
 
 		public void Dispose ()
 		{
-			IsDisposed = true;
 		}
 	}
 
@@ -421,8 +414,6 @@ namespace Xamarin.AndroidDesigner
 
 		public double Zoom { get; private set; } = 1;
 
-		public string LayoutSelection { get; private set; }
-
 		void Refresh ()
 		{
 			elements.Clear ();
@@ -436,7 +427,6 @@ namespace Xamarin.AndroidDesigner
 
 		public void SetLayoutSelection (string fileName)
 		{
-			LayoutSelection = fileName;
 			session.LoadFile (fileName);
 		}
 

@@ -182,16 +182,12 @@ namespace Xwt.GtkBackend
 		}
 
 		/// <summary>
-		/// Writes the values of the drag into the selection asked for, as text, and keeps them as the
-		/// last drag data, which is what a drop in this process reads.
+		/// Writes the values of the drag into the selection asked for, as text.
 		/// </summary>
 		public static void SetDragData (TransferDataSource data, Gtk.DragDataGetArgs args)
 		{
-			LastDragData = data;
 			args.SelectionData.Text = string.Join ("\n", data.Values);
 		}
-
-		public static TransferDataSource LastDragData { get; private set; }
 	}
 }
 

@@ -60,21 +60,11 @@ namespace MonoDevelop.Ide.Gui
 
 	public abstract class AbstractViewContent : AbstractBaseViewContent, IViewContent
 	{
-		bool isDirty;
-
-		public event EventHandler DirtyChanged;
-
 		public string ContentName { get; set; }
 
 		public Project Project { get; set; }
 
-		public bool IsDirty {
-			get { return isDirty; }
-			set {
-				isDirty = value;
-				DirtyChanged?.Invoke (this, EventArgs.Empty);
-			}
-		}
+		public bool IsDirty { get; set; }
 
 		public virtual bool IsFile {
 			get { return true; }
@@ -223,13 +213,6 @@ namespace MonoDevelop.Ide.Gui
 
 	public class Pad
 	{
-		public Pad (string id)
-		{
-			Id = id;
-		}
-
-		public string Id { get; private set; }
-
 		/// <summary>
 		/// Set when the pad was brought to the front.
 		/// </summary>
@@ -243,8 +226,8 @@ namespace MonoDevelop.Ide.Gui
 
 	public class PadCollection
 	{
-		public Pad DocumentOutlinePad { get; } = new Pad ("DocumentOutline");
-		public Pad PropertyPad { get; } = new Pad ("Properties");
+		public Pad DocumentOutlinePad { get; } = new Pad ();
+		public Pad PropertyPad { get; } = new Pad ();
 	}
 
 	public class Workbench
