@@ -1,16 +1,13 @@
 namespace Stetic
 {
 	/// <summary>
-	/// The GUI designer's start-up helper that each Gtk# assembly carries.
+	/// The GUI designer's start-up helper that each Gtk# assembly carries; this assembly has no
+	/// icons of its own to register, so it has nothing to do.
 	/// </summary>
 	internal class Gui
 	{
-		static bool initialized;
-
 		internal static void Initialize (Gtk.Widget iconRenderer)
 		{
-			if (!initialized)
-				initialized = true;
 		}
 	}
 

@@ -33,14 +33,10 @@ namespace MonoDevelop.MonoDroid
 		public MonoDroidProject (string languageName, ProjectCreateInformation info, XmlElement projectOptions)
 			: base (languageName, info, projectOptions)
 		{
-			AndroidApplication = string.Equals (projectOptions.GetAttribute ("AndroidApplication"), "true", StringComparison.OrdinalIgnoreCase);
+			IsAndroidApplication = string.Equals (projectOptions.GetAttribute ("AndroidApplication"), "true", StringComparison.OrdinalIgnoreCase);
 		}
 
-		public bool AndroidApplication { get; set; }
-
-		public bool IsAndroidApplication {
-			get { return AndroidApplication; }
-		}
+		public bool IsAndroidApplication { get; private set; }
 
 		/// <summary>
 		/// The folders, under the project's folder, that hold the Android resources.
