@@ -6,7 +6,7 @@ namespace Clutter {
 		/// </summary>
 		void SetAdjustments(Gtk.Adjustment h_adjust, Gtk.Adjustment v_adjust);
 		
-		void GetAdjustments(Gtk.Adjustment h_adjust, Gtk.Adjustment v_adjust);
+		void GetAdjustments(out Gtk.Adjustment h_adjust, out Gtk.Adjustment v_adjust);
 
 #endregion
 	}

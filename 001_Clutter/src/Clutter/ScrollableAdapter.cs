@@ -22,7 +22,7 @@ namespace Clutter {
 		private static extern void gtk_clutter_scrollable_set_adjustments(IntPtr raw, IntPtr h_adjust, IntPtr v_adjust);
 
 		[DllImport("libclutter-gtk-win32-0.10-0.dll")]
-		private static extern void gtk_clutter_scrollable_get_adjustments(IntPtr raw, IntPtr h_adjust, IntPtr v_adjust);
+		private static extern void gtk_clutter_scrollable_get_adjustments(IntPtr raw, out IntPtr h_adjust, out IntPtr v_adjust);
 
 		static ScrollableAdapter()
 		{
@@ -51,7 +51,13 @@ namespace Clutter {
 		{
 			try {
 				ScrollableImplementor __obj = GLib.Object.GetObject (inst, false) as ScrollableImplementor;
-				__obj.GetAdjustments (GLib.Object.GetObject(h_adjust) as Gtk.Adjustment, GLib.Object.GetObject(v_adjust) as Gtk.Adjustment);
+				// The two pointers are return locations, either of which may be null.
+				Gtk.Adjustment mycsh_adjust, mycsv_adjust;
+				__obj.GetAdjustments (out mycsh_adjust, out mycsv_adjust);
+				if (h_adjust != IntPtr.Zero)
+					Marshal.WriteIntPtr (h_adjust, mycsh_adjust == null ? IntPtr.Zero : mycsh_adjust.Handle);
+				if (v_adjust != IntPtr.Zero)
+					Marshal.WriteIntPtr (v_adjust, mycsv_adjust == null ? IntPtr.Zero : mycsv_adjust.Handle);
 			} catch (Exception e) {
 				GLib.ExceptionManager.RaiseUnhandledException (e, false);
 			}
@@ -167,9 +173,12 @@ namespace Clutter {
 			gtk_clutter_scrollable_set_adjustments (Handle, h_adjust == null ? IntPtr.Zero : h_adjust.Handle, v_adjust == null ? IntPtr.Zero : v_adjust.Handle);
 		}
 
-		public void GetAdjustments (Gtk.Adjustment h_adjust, Gtk.Adjustment v_adjust)
+		public void GetAdjustments (out Gtk.Adjustment h_adjust, out Gtk.Adjustment v_adjust)
 		{
-			gtk_clutter_scrollable_get_adjustments (Handle, h_adjust == null ? IntPtr.Zero : h_adjust.Handle, v_adjust == null ? IntPtr.Zero : v_adjust.Handle);
+			IntPtr native_h_adjust, native_v_adjust;
+			gtk_clutter_scrollable_get_adjustments (Handle, out native_h_adjust, out native_v_adjust);
+			h_adjust = GLib.Object.GetObject (native_h_adjust) as Gtk.Adjustment;
+			v_adjust = GLib.Object.GetObject (native_v_adjust) as Gtk.Adjustment;
 		}
 	}
 }

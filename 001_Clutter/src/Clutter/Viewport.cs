@@ -428,14 +428,17 @@ namespace Clutter {
 		}
 
 		[DllImport("libclutter-gtk-win32-0.10-0.dll")]
-		static extern void gtk_clutter_scrollable_get_adjustments(IntPtr raw, IntPtr h_adjust, IntPtr v_adjust);
+		static extern void gtk_clutter_scrollable_get_adjustments(IntPtr raw, out IntPtr h_adjust, out IntPtr v_adjust);
 
 		/// <summary>
-		/// The adjustments are passed in rather than returned, so this does not hand back new
-		/// wrappers to the caller.
+		/// The adjustments are handed back through the out parameters, as the viewport's own
+		/// wrappers; the caller does not own them.
 		/// </summary>
-		public void GetAdjustments(Gtk.Adjustment h_adjust, Gtk.Adjustment v_adjust) {
-			gtk_clutter_scrollable_get_adjustments(Handle, h_adjust == null ? IntPtr.Zero : h_adjust.Handle, v_adjust == null ? IntPtr.Zero : v_adjust.Handle);
+		public void GetAdjustments(out Gtk.Adjustment h_adjust, out Gtk.Adjustment v_adjust) {
+			IntPtr native_h_adjust, native_v_adjust;
+			gtk_clutter_scrollable_get_adjustments(Handle, out native_h_adjust, out native_v_adjust);
+			h_adjust = GLib.Object.GetObject(native_h_adjust) as Gtk.Adjustment;
+			v_adjust = GLib.Object.GetObject(native_v_adjust) as Gtk.Adjustment;
 		}
 		[DllImport("libclutter-gtk-win32-0.10-0.dll")]
 		static extern IntPtr gtk_clutter_zoomable_get_adjustment(IntPtr raw);
