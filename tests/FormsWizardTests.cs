@@ -110,6 +110,10 @@ namespace Tests
 			Assert.Equal ("org.custom.id", wizard.Parameters ["AppIdentifier"]);
 			Field ("identifierTextBox").Text = "";
 			Assert.False (page.CanMoveToNextPage);
+
+			// Without the view, the page alone keeps the identifier parameter in step with the name.
+			new XamarinFormsProjectTemplateWizardPage (wizard).AppName = "Bare";
+			Assert.Equal ("com.companyname.bare", wizard.Parameters ["AppIdentifier"]);
 		}
 
 		[Fact]

@@ -311,6 +311,7 @@ namespace XamarinStudio.Forms
 			Dispose(identifierTooltip);
 			Dispose(portableLibraryTooltip);
 			Dispose(sharedLibraryTooltip);
+			base.Dispose();
 		}
 
 		/// <summary>

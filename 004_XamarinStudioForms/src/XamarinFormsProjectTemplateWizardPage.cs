@@ -110,6 +110,7 @@ namespace XamarinStudio.Forms
                 // Must run before appName is assigned, since IdentifierEndsWithAppName compares
                 // against the previous app name.
                 UpdateIdentifier(value);
+                wizard.Parameters["AppIdentifier"] = identifier;
                 appName = value;
                 wizard.Parameters["AppName"] = appName;
                 wizard.Parameters["ProjectName"] = NewProjectConfiguration.GenerateValidProjectName(appName);
