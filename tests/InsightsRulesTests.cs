@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xamarin;
 using Xamarin.InsightsCore;
 using Xamarin.InsightsCore.Json;
@@ -52,6 +53,8 @@ namespace Tests
 			poster.ShouldReturnPingTrue = true;
 			Assert.True (network.TestCommunication ("http://127.0.0.1:1/api"));
 			Assert.True (network.IsActive);
+
+			Assert.Empty (new WebPoster40 ().TestPing (InsightsServerProcess.DeadHost));
 		}
 
 		[Fact]
@@ -64,6 +67,8 @@ namespace Tests
 
 			new CachedString ("rules-plain", true).Update ("12345", true);
 			Assert.Equal ("12345", new CachedString ("rules-plain", true).ToString ());
+			new CachedString ("rules-plain", true).Update ("9", true);
+			Assert.Equal ("9", new CachedString ("rules-plain", true).ToString ());
 		}
 
 		[Fact]
@@ -117,8 +122,24 @@ namespace Tests
 			Assert.Throws<InvalidInitialization> (() => core.Initialize (" "));
 
 			core.Initialize (Insights.DebugModeKey);
+			core.DisableCollection = false;
 			core.Track ("x");
 			Assert.Equal (0, core.WebApi.Journal.Count);
+		}
+
+		[Fact]
+		public void CrashDataLeavesOutFramesWithoutMethodInformation ()
+		{
+			var dynamic = new System.Reflection.Emit.DynamicMethod ("Dynamic", typeof (void), Type.EmptyTypes, typeof (InsightsRulesTests).Module);
+			var il = dynamic.GetILGenerator ();
+			il.Emit (System.Reflection.Emit.OpCodes.Newobj, typeof (InvalidOperationException).GetConstructor (Type.EmptyTypes));
+			il.Emit (System.Reflection.Emit.OpCodes.Throw);
+			var exception = Assert.Throws<InvalidOperationException> ((Action)dynamic.CreateDelegate (typeof (Action)));
+
+			var data = new DefaultExceptionProcessor ().GatherExtraDataForException (exception);
+
+			var frames = (System.Collections.IEnumerable)((System.Collections.IDictionary)data ["X-Xamarin-StackTrace"]) ["frames"];
+			Assert.All (frames.Cast<IDictionary<string, object>> (), frame => Assert.NotNull (frame ["method"]));
 		}
 
 		[Fact]

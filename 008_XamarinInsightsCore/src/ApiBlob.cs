@@ -25,16 +25,16 @@ namespace Xamarin.InsightsCore
 
         public override int GetHashCode()
         {
-            // Equality is only as strong as this string hash. Two blobs whose concatenations
-            // collide compare equal. Different fields with the same joined text, such as "a" with
-            // revision 12 and "a1" with revision 2, also collide.
+            // Different fields with the same joined text, such as "a" with revision 12 and "a1"
+            // with revision 2, share a hash; Equals still tells them apart.
             return string.Concat(Endpoint, ApiRevision, DataString).GetHashCode();
         }
 
         public override bool Equals(object obj)
         {
-            // Any object with the same hash code counts as equal, even one of another type.
-            return obj != null && obj.GetHashCode() == GetHashCode();
+            // Only a blob with the same endpoint, revision and payload counts as equal.
+            var other = obj as ApiBlob;
+            return other != null && other.Endpoint == Endpoint && other.ApiRevision == ApiRevision && other.DataString == DataString;
         }
 
         public override string ToString()

@@ -99,10 +99,16 @@ namespace Xamarin.InsightsCore
             flushQueued = true;
             Utilities.Delay(1000).ContinueWith(task =>
                                                    {
-                                                       FlushToDisk(true);
-                                                       // If the write throws, flushQueued stays true and no
-                                                       // later update schedules another write.
-                                                       flushQueued = false;
+                                                       // Cleared even if the write throws, so a later
+                                                       // update schedules another write.
+                                                       try
+                                                       {
+                                                           FlushToDisk(true);
+                                                       }
+                                                       finally
+                                                       {
+                                                           flushQueued = false;
+                                                       }
                                                    });
         }
 

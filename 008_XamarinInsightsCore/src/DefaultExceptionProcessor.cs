@@ -44,6 +44,9 @@ namespace Xamarin.InsightsCore
 			{
 				var stackFrame = trace.GetFrame (i);
 				var methodBase = stackFrame.GetMethod ();
+				// Native and dynamic frames carry no method information and are left out.
+				if (methodBase == null)
+					continue;
 				var frameData = new Dictionary<string, object>();
 
 				if (methodBase.DeclaringType != null) {

@@ -23,16 +23,15 @@ internal class FakeStream : MemoryStream
         {
             List<byte[]> bufferList = new List<byte[]>();
             byte[] buffer = new byte[4096];
-            // Reads from the current position, not from the start. Every chunk is kept at full
-            // 4096 bytes, including the last one, which returns 0, so the buffer is padded with
-            // zeros. For example, 10 unread bytes give a buffer of 8192 bytes.
+            // Reads from the current position, not from the start. Each chunk keeps only the bytes
+            // read, so 10 unread bytes give a buffer of 10 bytes.
             var result = Read(buffer, 0, 4096);
-            bufferList.Add(buffer);
+            bufferList.Add(buffer.Take(result).ToArray());
             while (result > 0)
             {
                 buffer = new byte[4096];
                 result = Read(buffer, 0, 4096);
-                bufferList.Add(buffer);
+                bufferList.Add(buffer.Take(result).ToArray());
             }
             var length = bufferList.Sum(item => item.Length);
             var originalBuffer = new byte[length];

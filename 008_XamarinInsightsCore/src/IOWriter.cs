@@ -18,8 +18,6 @@ namespace Xamarin.InsightsCore
 		public static void WriteDiskImage (string id, string contents)
 		{
 			using (var stream = Device.PlatformServices.GetFileWriteStreamBlocking (id)) {
-				// The platform's write stream does not truncate.
-				stream.SetLength (0);
 				var bytes = new UTF8Encoding (false).GetBytes (contents ?? "");
 				stream.Write (bytes, 0, bytes.Length);
 			}

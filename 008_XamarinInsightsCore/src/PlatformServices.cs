@@ -306,9 +306,9 @@ namespace Xamarin.InsightsCore
 
             var configPath = Path.Combine(ConfigDirectory, id);
 
-            // OpenWrite does not truncate: writing fewer bytes than the existing file leaves old
+            // Create truncates, so writing fewer bytes than the existing file leaves no old
             // trailing bytes in place.
-            var stream = File.OpenWrite(configPath);
+            var stream = File.Create(configPath);
             return stream;
         }
 
@@ -442,8 +442,8 @@ namespace Xamarin.InsightsCore
             {
                 // Reads a Mono-only counter; on other runtimes it throws, and both expected
                 // failures below return 0.
-                var pc = new PerformanceCounter("Mono Memory", "Total Physical Memory");
-                return pc.RawValue;
+                using (var pc = new PerformanceCounter("Mono Memory", "Total Physical Memory"))
+                    return pc.RawValue;
             }
 #pragma warning disable 0168
             catch (InvalidOperationException e)

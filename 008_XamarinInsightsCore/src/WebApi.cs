@@ -53,9 +53,10 @@ namespace Xamarin.InsightsCore
 			this.apiKey = apiKey;
 			this.apiHost = apiHost;
 			this.clientPoster = clientPoster;
+			networkAvailability = clientNetworkAvailability;
 
-			// With the debug key the constructor stops here, so networkAvailability stays null and
-			// the submit methods would fail when they reach QueueCommunication.
+			// With the debug key the constructor stops here; the submit methods still reach the
+			// network availability set above when they queue communication.
 			if (apiKey == Insights.DebugModeKey) {
 				return;
 			}
@@ -63,7 +64,6 @@ namespace Xamarin.InsightsCore
 			communicationQueued = false;
 			flushingOldJournals = false;
 			isProcessing = false;
-			networkAvailability = clientNetworkAvailability;
 		}
 
 		internal string BuildApi (string name, int revision)
@@ -92,9 +92,9 @@ namespace Xamarin.InsightsCore
 
 			e.Source = Source;
 
-			LazyPost ("crash", e.ApiRevision, e.ToString ());
-			// Blocks until the journal is written to disk, so the crash survives even if the
-			// process ends right after.
+			LazyPost ("crash", e.ApiRevision, e.ToString ()).Wait ();
+			// Blocks until the crash is in the journal and the journal is written to disk, so the
+			// crash survives even if the process ends right after.
 			Save ().Wait();
 		}
 
@@ -145,12 +145,15 @@ namespace Xamarin.InsightsCore
 		{
 			// Only one delayed attempt is pending at a time, and none is scheduled while the
 			// network is marked inactive.
-			if (communicationQueued || !networkAvailability.IsActive)
+			lock (myLock)
 			{
-				return;
-			}
+				if (communicationQueued || !networkAvailability.IsActive)
+				{
+					return;
+				}
 
-			communicationQueued = true;
+				communicationQueued = true;
+			}
 
 			// Waits 5000 ms before sending, so that reports arriving close together go up in one
 			// upload.
@@ -260,8 +263,10 @@ namespace Xamarin.InsightsCore
 			}
 
 			JournalManager.DeleteJournal (Journal.JournalName);
-			// The new journal is built from the old one, so any state it carries over is kept.
-			Journal = new Journal (apiKey, Journal);
+			// The new journal is built from the old one, so any state it carries over is kept. The
+			// swap takes myLock, so no entry is enqueued into the old journal after the copy.
+			lock (myLock)
+				Journal = new Journal (apiKey, Journal);
 
 			// Cleared before SendOldJournals, which refuses to run while isProcessing is set.
 			isProcessing = false;

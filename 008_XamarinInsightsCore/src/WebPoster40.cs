@@ -109,9 +109,9 @@ namespace Xamarin.InsightsCore
 
 				return headerDictionary;
 			}
-			catch (WebException) {
-				// Only a WebException maps to an empty result; other failures, such as an
-				// AggregateException from Wait, propagate.
+			catch (AggregateException) {
+				// A failed request, such as a WebException, reaches here wrapped by Wait and maps to
+				// an empty result.
 				return new Dictionary<string, string>();
 			}
 		}

@@ -198,8 +198,9 @@ namespace Xamarin.InsightsCore
 
 			MessageBus.AddListener(MessageBusEvent.SendDeviceInfo, (name, data) => DeviceInfoCheck());
 			// Device info is sent both when the message bus asks for it and once, 5000 ms after
-			// start-up.
-			Utilities.Delay(5000).ContinueWith(task => DeviceInfoCheck());
+			// start-up. A failure of that delayed check is observed here, so it is not taken for an
+			// app crash by the unobserved task handler.
+			Utilities.Delay(5000).ContinueWith(task => DeviceInfoCheck()).ContinueWith(task => task.Exception, TaskContinuationOptions.OnlyOnFaulted);
 
 			CheckForPendingCrashReports();
 		}

@@ -8,6 +8,7 @@ namespace Xamarin.InsightsCore.Json
 		RawException,
 		DeviceInfo,
 		CrashBlob,
+		Track,
 	}
 
 	/// <summary>

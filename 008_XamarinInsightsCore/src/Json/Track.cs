@@ -17,7 +17,7 @@ namespace Xamarin.InsightsCore.Json
 
 
 		public Track (string linkedIdentity, string trackId, IDictionary<string, string> properties)
-			: base (ResourceKind.Identity, linkedIdentity)
+			: base (ResourceKind.Track, linkedIdentity)
 		{
 			Properties = properties;
 			TrackId = trackId;
