@@ -166,6 +166,26 @@ namespace Tests
 			Assert.False (cancelled.Success);
 			Assert.Null (cancelled.Exception);
 			Assert.Same (cancelled, completedWith);
+
+			// A handler added while the result is still being filled in runs once it is there.
+			var early = new SubscribingWhileCompleting (Task.FromResult (7));
+			early.WaitForCompleted ();
+			Assert.Equal (7, early.SeenResult);
+		}
+
+		class SubscribingWhileCompleting : TaskOperation<int>
+		{
+			public int SeenResult = -1;
+
+			public SubscribingWhileCompleting (Task<int> task) : base (task, null)
+			{
+			}
+
+			protected override void OnTaskCompleted (Task t)
+			{
+				Completed += op => SeenResult = Result;
+				base.OnTaskCompleted (t);
+			}
 		}
 
 		[Fact]

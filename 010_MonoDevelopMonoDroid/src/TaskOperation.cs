@@ -52,7 +52,7 @@ namespace MonoDevelop.MonoDroid
 
 		private void TaskCompleted (Task t)
 		{
-			IsCompleted = true;
+			// IsCompleted is set only below, once Success, Exception and Result are filled in.
 			// A cancelled task ends with Success false and Exception null.
 			if (t.Status == TaskStatus.RanToCompletion) {
 				Success = true;

@@ -320,6 +320,8 @@ namespace MonoDevelop.MonoDroid.Gui
 		{
 			var aItem = (AndroidWidgetToolboxNode) item;
 			dragData = aItem.Descriptor.GetDragData ();
+			// One handler per source widget, however often items are dragged from it.
+			source.DragDataGet -= HandleDragDataGet;
 			source.DragDataGet += HandleDragDataGet;
 			var image = aItem.Descriptor.GetDragImage (session);
 			Gtk.Drag.SetIconPixbuf (ctx, (Gdk.Pixbuf) Toolkit.CurrentEngine.GetNativeImage (image), 0, 0);
