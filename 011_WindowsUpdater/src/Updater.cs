@@ -28,7 +28,7 @@ namespace WindowsUpdater
 		string mdPath;
 		string indexFile;
 		string logFile;
-		string appName;
+		string appName = "Xamarin Studio";
 		string pipeName;
 		int mdpid;
 		bool restart;
@@ -141,6 +141,9 @@ namespace WindowsUpdater
 			p.WaitForExit ();
 
 			switch (p.ExitCode) {
+			case ERROR_SUCCESS_REBOOT_REQUIRED:
+				pcRestart = true;
+				goto case 0;
 			case 0:
 				StepProgress (100);
 				return true;
