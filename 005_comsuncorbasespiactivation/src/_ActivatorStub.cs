@@ -445,11 +445,20 @@ namespace com.sun.corba.se.spi.activation
 			string text = stream.readUTF();
 			// Each call initializes a new ORB with null arguments and null properties; the string
 			// read must be a stringified object reference or the conversion fails here.
-			global::org.omg.CORBA.Object obj = global::org.omg.CORBA.ORB.init((string[])null, (global::java.util.Properties)null).string_to_object(text);
-			// Adopt the delegate of a freshly resolved reference, so a deserialized stub is bound
-			// to the remote object named by the stored string rather than to any local state.
-			global::org.omg.CORBA.portable.Delegate @delegate = ((ObjectImpl)obj)._get_delegate();
-			this._set_delegate(@delegate);
+			global::org.omg.CORBA.ORB orb = global::org.omg.CORBA.ORB.init((string[])null, (global::java.util.Properties)null);
+			try
+			{
+				global::org.omg.CORBA.Object obj = orb.string_to_object(text);
+				// Adopt the delegate of a freshly resolved reference, so a deserialized stub is bound
+				// to the remote object named by the stored string rather than to any local state.
+				global::org.omg.CORBA.portable.Delegate @delegate = ((ObjectImpl)obj)._get_delegate();
+				this._set_delegate(@delegate);
+			}
+			finally
+			{
+				// The ORB is only needed for the conversion, so it is released either way.
+				orb.destroy();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(new byte[]
@@ -464,8 +473,16 @@ namespace com.sun.corba.se.spi.activation
 		{
 			// Serializes only the stringified object reference, which readObject resolves again;
 			// the stream therefore holds a single UTF string and nothing else.
-			string text = global::org.omg.CORBA.ORB.init((string[])null, (global::java.util.Properties)null).object_to_string(this);
-			stream.writeUTF(text);
+			global::org.omg.CORBA.ORB orb = global::org.omg.CORBA.ORB.init((string[])null, (global::java.util.Properties)null);
+			try
+			{
+				string text = orb.object_to_string(this);
+				stream.writeUTF(text);
+			}
+			finally
+			{
+				orb.destroy();
+			}
 		}
 
 		private static string[] __ids;
